@@ -22,7 +22,7 @@ public static class Game
             intro.AddComponent<Text>();
             Engine.Fill<AutoTypeText>(intro);
         });
-        Scene("Main", () => Engine.Fill<MainScript>());
+        Scene("Main", () => Engine.Fill<MainScript>().audioSource.AddComponent<AudioSource>());
         Scene("SceneSelection", () => Engine.Fill<SceneSelection>());
         Scene("LevelSelection1", () => Engine.Fill<levelSelection1>());
         Scene("LevelSelection2", () => Engine.Fill<levelSelection2>());

@@ -27,10 +27,8 @@ public class AutoTypeText : MonoBehaviour {
                 // With min and max both 1, pitch stays at 1.
                 lettersound.pitch = Random.Range(minPitch, maxPitch);
                 lettersound.Play();
-                // The wait runs only when sound plays, so with playSound false the whole line
-                // appears in one frame.
-                yield return new WaitForSeconds(0.1f);
             }
+            yield return new WaitForSeconds(0.1f);
         }
     }
 }

@@ -37,9 +37,8 @@ public class Loading : MonoBehaviour
         while (!async.isDone)
         {
 
-            // Dividing by .01 means async.progress 0.005 gives 0.5, and from 0.01 on the bar reads
-            // full.
-            float progress = Mathf.Clamp01(async.progress / .01f);
+            // A load's progress tops at 0.9, so dividing by .9 maps it onto the full bar.
+            float progress = Mathf.Clamp01(async.progress / .9f);
             sliderBar.value = progress;
             yield return null;
         }

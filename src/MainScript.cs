@@ -6,7 +6,7 @@ public class MainScript : MonoBehaviour
     public GameObject MainPanel;
     public AudioClip click;
 
-    GameObject audioSource;
+    public GameObject audioSource;
 
     /// <summary>
     /// Set only in Start, so Instance is null until this component's Start has run.
