@@ -37,7 +37,7 @@ public static class Game
     /// <summary>Clicks the button wired to a public method of a script in the loaded scene.</summary>
     public static bool Click(string method)
     {
-        foreach (var script in Engine.Objects.ToList().Select(o => o.GetComponent<MonoBehaviour>()).Where(s => s != null))
+        foreach (var script in Engine.Scripts)
         {
             var handler = script.GetType().GetMethod(method, BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly, Type.EmptyTypes);
             if (handler != null)

@@ -205,7 +205,8 @@ namespace UnityEngine
                 Frame();
         }
 
-        static IEnumerable<MonoBehaviour> Scripts => Objects.ToList().Where(o => o.activeSelf).SelectMany(o => o.components.OfType<MonoBehaviour>());
+        /// <summary>The scripts on the loaded scene's active objects.</summary>
+        public static IEnumerable<MonoBehaviour> Scripts => Objects.ToList().Where(o => o.activeSelf).SelectMany(o => o.components.OfType<MonoBehaviour>());
 
         static void StartScripts()
         {
