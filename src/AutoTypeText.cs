@@ -19,6 +19,7 @@ public class AutoTypeText : MonoBehaviour {
 	}
  
     IEnumerator AutoText() {
+        yield return new WaitForSeconds(startDelay);
         foreach (char letter in MyString.ToCharArray())
         {
             GetComponent<Text>().text += letter;

@@ -81,6 +81,7 @@ public class JobTests
         intro.maxPitch = 1.5f;
         var text = intro.GetComponent<Text>();
         Engine.Frame();
+        Engine.Run(intro.startDelay);
         Assert.Equal("H", text.text);
         Engine.Run(0.5f);
         Assert.Equal("Hello ", text.text);
