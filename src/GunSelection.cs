@@ -111,7 +111,7 @@ public class GunSelection : MonoBehaviour {
 		// Time.timeScale carries over between scenes, so it is reset here in case the previous
 		// scene left it paused.
 		Time.timeScale = 1f;
-			PlayerPrefs.SetInt("Money", 999999999);
+			PlayerPrefs.SetInt("Money", PlayerPrefs.GetInt("Money", 999999999));
 			totalCash.text = "" + PlayerPrefs.GetInt ("Money");
 		// Parsed from text built from an int, so the parse always succeeds and TempCash equals the
 		// saved "Money". Purchases deduct from TempCash, not from the prefs.
@@ -196,8 +196,8 @@ public class GunSelection : MonoBehaviour {
 	// Update is called once per frame
 	void Update ()
 	{
-		// Runs every frame. Each count shows exactly one panel. GrenadePanel is hidden in every
-		// branch, so no count shows it.
+		// Runs every frame. Each count shows exactly one panel, unless that weapon's low-cash message
+		// hides it. GrenadePanel is hidden in every branch, so no count shows it.
 		if(GunPanelCount==0)
 		{
 			M1911Panel.gameObject.SetActive (true);
@@ -212,7 +212,7 @@ public class GunSelection : MonoBehaviour {
 		if(GunPanelCount==1)
 		{
 			M1911Panel.gameObject.SetActive (false);
-			ShootGunPanel.gameObject.SetActive (true);
+			ShootGunPanel.gameObject.SetActive (!shotLow.activeSelf);
 			M4GunPanel.gameObject.SetActive (false);
 			GrenadePanel.gameObject.SetActive (false);
 			SniperPanel.gameObject.SetActive (false);
@@ -224,7 +224,7 @@ public class GunSelection : MonoBehaviour {
 		{
 			M1911Panel.gameObject.SetActive (false);
 			ShootGunPanel.gameObject.SetActive (false);
-			M4GunPanel.gameObject.SetActive (true);
+			M4GunPanel.gameObject.SetActive (!m4Low.activeSelf);
 			GrenadePanel.gameObject.SetActive (false);
 			SniperPanel.gameObject.SetActive (false);
 			Ak47Panel.gameObject.SetActive (false);
@@ -237,7 +237,7 @@ public class GunSelection : MonoBehaviour {
 			ShootGunPanel.gameObject.SetActive (false);
 			M4GunPanel.gameObject.SetActive (false);
 			GrenadePanel.gameObject.SetActive (false);
-			SniperPanel.gameObject.SetActive (true);
+			SniperPanel.gameObject.SetActive (!sniperLow.activeSelf);
 			Ak47Panel.gameObject.SetActive (false);
 			M5Panel.gameObject.SetActive(false);
 		}
@@ -249,7 +249,7 @@ public class GunSelection : MonoBehaviour {
 			M4GunPanel.gameObject.SetActive (false);
 			GrenadePanel.gameObject.SetActive (false);
 			SniperPanel.gameObject.SetActive (false);
-			Ak47Panel.gameObject.SetActive (true);
+			Ak47Panel.gameObject.SetActive (!ak47Low.activeSelf);
 			M5Panel.gameObject.SetActive(false);
 		}
 		if(GunPanelCount==5)
@@ -260,7 +260,7 @@ public class GunSelection : MonoBehaviour {
 			GrenadePanel.gameObject.SetActive (false);
 			SniperPanel.gameObject.SetActive (false);
 			Ak47Panel.gameObject.SetActive(false);
-			M5Panel.gameObject.SetActive (true);
+			M5Panel.gameObject.SetActive (!m5Low.activeSelf);
 		}
 		
 		// Re-read each frame so the label follows "Money" after a purchase.

@@ -15,7 +15,7 @@ namespace UnityEngine
             ? File.ReadAllLines(FileName).Select(line => line.Split('=')).ToDictionary(pair => pair[0], pair => int.Parse(pair[1]))
             : new Dictionary<string, int>();
 
-        public static int GetInt(string key) => Prefs.TryGetValue(key, out var value) ? value : 0;
+        public static int GetInt(string key, int defaultValue = 0) => Prefs.TryGetValue(key, out var value) ? value : defaultValue;
 
         public static void SetInt(string key, int value) => Prefs[key] = value;
 

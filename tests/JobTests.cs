@@ -5,7 +5,6 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -213,12 +212,8 @@ public class JobTests
     public void ShopSellsEachWeaponAtItsPrice(string buy, int price, string panel, string low, string lowOk, string bought, string boughtOk, string codeKey, int code, string ownedKey)
     {
         PlayerPrefs.SetInt(ownedKey, 0);
+        PlayerPrefs.SetInt("Money", price - 1);
         Open(7);
-        var shop = Script<GunSelection>();
-        // The shop's Start sets "Money" to 999999999, so the purse is set on the shop itself.
-        var cash = typeof(GunSelection).GetField("TempCash", BindingFlags.NonPublic | BindingFlags.Instance);
-
-        cash.SetValue(shop, price - 1);
         Click(buy);
         Assert.True(Find(low).activeSelf);
         Assert.False(Find(panel).activeSelf);
@@ -230,7 +225,9 @@ public class JobTests
             Assert.True(Find(panel).activeSelf);
         }
 
-        cash.SetValue(shop, price);
+        PlayerPrefs.SetInt("Money", price);
+        Open(7);
+        var shop = Script<GunSelection>();
         Click(buy);
         Assert.Equal(0, PlayerPrefs.GetInt("Money"));
         Assert.Equal(code, PlayerPrefs.GetInt(codeKey));
@@ -243,6 +240,7 @@ public class JobTests
         Engine.Frame();
         Assert.Equal("GunSelection", Scene);
         Assert.NotSame(shop, Script<GunSelection>());
+        Assert.Equal("0", Find("totalCash").GetComponent<Text>().text);
     }
 
     [Fact]
