@@ -9,7 +9,7 @@ public class SceneSelection : MonoBehaviour
     public static int sceneCounter = 0;
     public AudioClip click;
 
-    GameObject ausioSource;
+    GameObject audioSource;
 
     void Start()
     {
